@@ -33,6 +33,6 @@ namespace RoR2
         public void AddTimedBuff(string buff, float duration) => timedBuffs += $"{buff} {duration} s\n";
     }
     public class Inventory { public int[] stacks = new int[ItemCatalog.names.Length]; public int GetItemCount(int index) => stacks[index]; }
-    public class ItemCatalog { public static string[] names = { "Hoof", "FlatHealth" }; public static int FindItemIndex(string name) => Array.IndexOf(names, name); }
+    public class ItemCatalog { public static string[] names = { "FlatHealth" }; public static int FindItemIndex(string name) => Array.IndexOf(names, name); }
     public class JunkContent { public class Buffs { public const string MeatRegenBoost = "MeatRegenBoost"; } }
 }
