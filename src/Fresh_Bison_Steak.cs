@@ -20,7 +20,7 @@ namespace Fresh_Bison_Steak
             {
                 return;
             }
-            int Fresh_Bison_Steak_Count = report.attackerBody.inventory.GetItemCount(ItemCatalog.FindItemIndex("FlatHealth"));
+            int Fresh_Bison_Steak_Count = report.attackerBody.inventory?.GetItemCount(ItemCatalog.FindItemIndex("FlatHealth")) ?? 0;
             if (Fresh_Bison_Steak_Count > 0)
             {
                 // Duration scales linearly with stacks: three copies give a nine-second

@@ -8,6 +8,7 @@ var report = new DamageReport();
 if (args.Length > 0)
 {
     body.inventory.stacks[ItemCatalog.FindItemIndex("FlatHealth")] = int.Parse(args[0]);
+    if (args.Length > 1) body.inventory = null;
     report.attacker = report.attackerBody = body;
 }
 GlobalEventManager.onCharacterDeathGlobal(report);
