@@ -10,7 +10,7 @@ namespace Fresh_Bison_Steak
     {
         public void Awake() // This will run when your mod is loaded
         {
-            RoR2.GlobalEventManager.onCharacterDeathGlobal += new Action<DamageReport>(GlobalEventManager_onCharacterDeathGlobal);
+            GlobalEventManager.onCharacterDeathGlobal += GlobalEventManager_onCharacterDeathGlobal;
         }
         private void GlobalEventManager_onCharacterDeathGlobal(DamageReport report)
         {
